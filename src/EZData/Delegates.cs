@@ -1,0 +1,11 @@
+namespace EZData
+{
+	/// <summary>
+	/// Raised after a bound value changes.
+	/// </summary>
+	public delegate void NotifyPropertyChanged();
+	
+	public delegate void SelectionChangeDelegate();
+	
+	public delegate void VariableContextChangeDelegate();
+}
