@@ -1,0 +1,6 @@
+public class Level
+{
+	public int LevelId;
+	public string SceneName;
+	public string LevelDescription;
+}
