@@ -20,6 +20,11 @@ public class ViewModel : MonoBehaviour
 		Context.ShowIntroProperty.OnChange += OnShowIntroChange;
 	}
 
+	void Start ()
+	{
+		Context.IntroText = string.Join("\n", ((LevelOptions)FindObjectOfType(typeof(LevelOptions))).IntroText);
+	}
+
 	/// <summary>
 	/// Acts only when the intro is hidden; setting ShowIntro true again brings nothing back.
 	/// </summary>
