@@ -110,9 +110,9 @@ public class GameTests
 		Engine.Frame(3);
 		Assert.Null(soda.audio.clip);
 		Assert.Contains("Play BonusSodaCollect", Output(() => soda.gameObject.SendMessage("OnTriggerEnter", Find<SodaPlayer>().GetComponent<Collider>())));
-		Engine.Frame(1.5f);
+		Engine.Frame(1.9f);
 		Assert.Equal(3, Object.FindObjectsOfType(typeof(BonusSoda)).Length);
-		Engine.Frame(0.5f);
+		Engine.Frame(0.2f);
 		Assert.Equal(2, Object.FindObjectsOfType(typeof(BonusSoda)).Length);
 	}
 
@@ -123,12 +123,12 @@ public class GameTests
 		var audio = Find<AmbientSounds>().audio;
 		Engine.Frame(9.5f);
 		Assert.Null(audio.clip);
-		Engine.Frame(0.5f);
+		Engine.Frame(1);
 		Assert.NotNull(audio.clip);
 		audio.clip = null;
 		Engine.Frame(4.5f);
 		Assert.Null(audio.clip);
-		Engine.Frame(14.5f);
+		Engine.Frame(14.6f);
 		Assert.NotNull(audio.clip);
 	}
 
